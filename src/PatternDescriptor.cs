@@ -90,7 +90,7 @@ namespace SharpRegexTester
          {
             if (userPattern[i].Equals('('))
             {
-               bool isAssertion = IsAssertionOrComment(userPattern);
+               bool isAssertion = IsAssertionOrComment(userPattern.Substring(i));
                // A parenthesis directly after a backslash is a literal and is not counted, e.g.
                // (a)\(b) counts 1.
                bool isEscaped = i - 1 >= 0 && userPattern[i - 1] == '\\';
@@ -107,9 +107,9 @@ namespace SharpRegexTester
 
       private static bool IsAssertionOrComment(string text)
       {
-         // Matches an opening (? followed by a lookaround, atomic or comment marker anywhere in
-         // the text.
-         return Regex.IsMatch(text, @"(\(\?)(\<=|!=|\<!|!|=|\>|\#)");
+         // Matches an opening (? followed by a lookaround, atomic or comment marker at the start
+         // of the text.
+         return Regex.IsMatch(text, @"^(\(\?)(\<=|!=|\<!|!|=|\>|\#)");
       }
 
       public static string GetGroupDescriptor(string pattern)
