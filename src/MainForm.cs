@@ -550,7 +550,7 @@ namespace SharpRegexTester
                 if (!e.Shift)
                 {
                     Search();
-                    e.Handled = true;
+                    e.SuppressKeyPress = true;
                 }
         }
 

@@ -9,6 +9,7 @@ namespace SharpRegexTester
 {
    using System;
    using System.Collections.Generic;
+   using System.ComponentModel;
    using System.Diagnostics;
    using System.Drawing;
    using System.Linq;
@@ -170,7 +171,20 @@ namespace SharpRegexTester
          RegexCell clicked = AllCells.FirstOrDefault(cell => cell.Bounds.Contains(location));
 
          if (clicked != null && clicked.HasLinks)
-            Process.Start(clicked.Links[0]);
+            OpenLink(clicked.Links[0]);
+      }
+
+      private static void OpenLink(string link)
+      {
+         try
+         {
+            Process.Start(link);
+         }
+         catch (Win32Exception)
+         {
+            // Mono on Linux cannot shell-execute a web address: the desktop's opener takes it.
+            Process.Start("xdg-open", link);
+         }
       }
 
       #endregion Protected Methods

@@ -37,10 +37,12 @@ namespace SharpRegexTester.Tests
          return (T)field.GetValue(form);
       }
 
-      public static void Press(Control control, Keys keys)
+      public static KeyEventArgs Press(Control control, Keys keys)
       {
+         KeyEventArgs args = new KeyEventArgs(keys);
          typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(control, new object[] { new KeyEventArgs(keys) });
+            .Invoke(control, new object[] { args });
+         return args;
       }
 
       public static void WaitFor(Func<bool> done)

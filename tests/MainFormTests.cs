@@ -52,7 +52,8 @@ namespace SharpRegexTester.Tests
             ListBox matches = Get<ListBox>(form, "listBoxMatches");
             Get<ExRichTextBox>(form, "richInputBox").Text = "a 12 b 345 c 12";
             Get<RichPatternBox>(form, "richPatternBox").Text = @"\d+";
-            Press(Get<RichPatternBox>(form, "richPatternBox"), Keys.Enter);
+            // The Enter that searches must not also break the pattern's line.
+            Assert.True(Press(Get<RichPatternBox>(form, "richPatternBox"), Keys.Enter).SuppressKeyPress);
 
             Assert.Equal(new[] { "12", "345", "12" }, Matches(form));
             Assert.Equal("3 Matches", Get<Label>(form, "lblMatches").Text);
@@ -340,7 +341,7 @@ namespace SharpRegexTester.Tests
          MainForm first = Open();
          first.DesktopBounds = new Rectangle(40, 30, 720, 540);
          Get<Button>(first, "btnTogglePasteBoard").PerformClick();
-         Get<SplitContainer>(first, "splitMain").SplitterDistance = 120;
+         Get<SplitContainer>(first, "splitLower").SplitterDistance = 300;
          Get<ExRichTextBox>(first, "richInputBox").Text = "input text";
          Get<RichPatternBox>(first, "richPatternBox").Text = "pat+ern";
          Press(Get<ExRichTextBox>(first, "richInputBox"), Keys.Control | Keys.Oemplus);
@@ -354,7 +355,7 @@ namespace SharpRegexTester.Tests
          {
             Assert.Equal(new Rectangle(40, 30, 720, 540), second.DesktopBounds);
             Assert.False(Get<SplitContainer>(second, "splitParent").Panel2Collapsed);
-            Assert.Equal(120, Get<SplitContainer>(second, "splitMain").SplitterDistance);
+            Assert.Equal(300, Get<SplitContainer>(second, "splitLower").SplitterDistance);
             Assert.Equal("input text", Get<ExRichTextBox>(second, "richInputBox").Text);
             Assert.Equal("pat+ern", Get<RichPatternBox>(second, "richPatternBox").Text);
             Assert.Equal(1.1f, Get<ExRichTextBox>(second, "richInputBox").ZoomFactor, 3);

@@ -7,6 +7,7 @@
 namespace AboPersistance.Updating
 {
    using System;
+   using System.ComponentModel;
    using System.Diagnostics;
    using System.Net;
    using System.Reflection;
@@ -55,8 +56,18 @@ namespace AboPersistance.Updating
             "Version " + newest + " is available. Open the download link?",
             Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Information);
 
-         if (answer == DialogResult.Yes)
+         if (answer != DialogResult.Yes)
+            return;
+
+         try
+         {
             Process.Start(_downloadLink);
+         }
+         catch (Win32Exception)
+         {
+            // Mono on Linux cannot shell-execute a web address: the desktop's opener takes it.
+            Process.Start("xdg-open", _downloadLink);
+         }
       }
    }
 }
