@@ -22,6 +22,8 @@ namespace SharpRegexTester
 
       private const float PageMargin = 8f;
       private const float CellPadding = 4f;
+      // The syntax and the name column each take this share of a row; the description the rest.
+      private const float ColumnShare = 0.25f;
 
       private readonly RegexCellGroup[] _groups;
       private readonly RegexCell[] _headers;
@@ -58,8 +60,8 @@ namespace SharpRegexTester
       private void LayoutCells()
       {
          float width = ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 2 * PageMargin;
-         float syntaxWidth = width * 0.25f;
-         float nameWidth = width * 0.25f;
+         float syntaxWidth = width * ColumnShare;
+         float nameWidth = syntaxWidth;
          float y = PageMargin;
 
          using (Graphics g = CreateGraphics())
@@ -149,8 +151,8 @@ namespace SharpRegexTester
 
             foreach (RegexCell cell in _groups[i].Cells)
             {
-               float syntaxWidth = cell.Width * 0.25f;
-               float nameWidth = cell.Width * 0.25f;
+               float syntaxWidth = cell.Width * ColumnShare;
+               float nameWidth = syntaxWidth;
 
                if (cell == SelectedCell)
                   g.FillRectangle(Brushes.LightGoldenrodYellow, cell.BoundsF);
