@@ -121,18 +121,6 @@ namespace SharpRegexTester
          }
       }
 
-      protected override void OnScroll(ScrollEventArgs se)
-      {
-         base.OnScroll(se);
-         Invalidate();
-      }
-
-      protected override void OnMouseWheel(MouseEventArgs e)
-      {
-         base.OnMouseWheel(e);
-         Invalidate();
-      }
-
       protected override void OnPaint(PaintEventArgs e)
       {
          base.OnPaint(e);
