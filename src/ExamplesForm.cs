@@ -48,7 +48,10 @@ namespace SharpRegexTester
       private void btnUseSelected_Click(object sender, EventArgs e)
       {
          // Takes the Pattern column of the single selected row; the grid allows only one full-row
-         // selection, and a row must be selected.
+         // selection, and with no row selected the click does nothing.
+         if (dataGridView.SelectedRows.Count == 0)
+            return;
+
          _patternBox.Text = dataGridView.SelectedRows[0].Cells[0].Value.ToString();
          Close();
       }

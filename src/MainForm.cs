@@ -51,7 +51,7 @@ namespace SharpRegexTester
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
-            Settings.Default.FormBounds = DesktopBounds;
+            Settings.Default.FormBounds = WindowState == FormWindowState.Minimized ? RestoreBounds : DesktopBounds;
             Settings.Default.LowerSplitterDist = splitLower.SplitterDistance;
             Settings.Default.MainSplitterDist = splitMain.SplitterDistance;
             Settings.Default.ParentSplitterDist = splitParent.SplitterDistance;
@@ -129,6 +129,7 @@ namespace SharpRegexTester
 
 
             _matches = _regex.Matches(richInputBox.Text);
+            _ = _matches.Count; // the collection is lazy: counting runs the search within the timing
 
             sw.Stop();
             TimeSpan ts = sw.Elapsed;

@@ -330,7 +330,7 @@ namespace SharpRegexTester
 
                case "?!=":
                   return
-                  "Assertion: Negative lookbehind. Typically for matching to the left of the expression, if exists, then match fails";
+                  "Assertion: Negative lookahead. Typically for matching to the right of the expression, if exists, then match fails";
 
                case "?<!":
                   return

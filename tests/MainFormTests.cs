@@ -4,6 +4,8 @@
  */
 namespace SharpRegexTester.Tests
 {
+   using System;
+   using System.Diagnostics;
    using System.Drawing;
    using System.IO;
    using System.Linq;
@@ -63,6 +65,14 @@ namespace SharpRegexTester.Tests
             matches.SelectedIndex = 1;
             Press(form, Keys.F5);
             Assert.Equal(1, matches.SelectedIndex);
+
+            // The shown time covers the matching itself, not just the creation of the lazy collection.
+            Get<ExRichTextBox>(form, "richInputBox").Text = new string('a', 19) + "c";
+            Get<RichPatternBox>(form, "richPatternBox").Text = "(a+)+b|c";
+            Stopwatch watch = Stopwatch.StartNew();
+            Press(form, Keys.F5);
+            TimeSpan shown = TimeSpan.Parse(Get<Label>(form, "lblInfo").Text.Substring("Match time: ".Length));
+            Assert.True(shown.Ticks * 2 > watch.Elapsed.Ticks, shown + " of " + watch.Elapsed);
 
             Search(form, "x", "abc");
             Assert.Empty(Matches(form));
@@ -242,6 +252,11 @@ namespace SharpRegexTester.Tests
                new Regex((string)row.Cells[0].Value);
                Assert.NotEmpty((string)row.Cells[1].Value);
             });
+
+            grid.ClearSelection();
+            Get<Button>(window, "btnUseSelected").PerformClick();
+            Assert.Same(window, OpenForm<ExamplesForm>());
+            Assert.Empty(Get<RichPatternBox>(form, "richPatternBox").Text);
 
             grid.Rows[1].Selected = true;
             string chosen = (string)grid.Rows[1].Cells[0].Value;
