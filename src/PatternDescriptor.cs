@@ -33,10 +33,8 @@ namespace SharpRegexTester
          for (int i = 0; i < pattern.Length; i++)
          {
             bool currIsQuote = pattern[i] == '\"';
-            // prevIsQuote tests the character after i and nextIsQuote the one before; both must be
-            // false for the quote to count as lone.
-            bool prevIsQuote = i + 1 < pattern.Length && pattern[i + 1] == '\"';
-            bool nextIsQuote = i - 1 >= 0 && pattern[i - 1] == '\"';
+            bool nextIsQuote = i + 1 < pattern.Length && pattern[i + 1] == '\"';
+            bool prevIsQuote = i - 1 >= 0 && pattern[i - 1] == '\"';
 
             if (currIsQuote == true && prevIsQuote == false && nextIsQuote == false)
             {
@@ -84,7 +82,7 @@ namespace SharpRegexTester
 
       private static int GetGroupCount(string userPattern)
       {
-         float count = 0;
+         int count = 0;
 
          for (int i = 0; i < userPattern.Length; i++)
          {
@@ -102,7 +100,7 @@ namespace SharpRegexTester
             }
          }
 
-         return (int)count;
+         return count;
       }
 
       private static bool IsAssertionOrComment(string text)
