@@ -34,9 +34,9 @@ namespace SharpRegexTester
 
         void LoadArgs(IEnumerable<string> args)
         {
-            IEnumerable<String> fileToOpen = args.Where(File.Exists);
+            IEnumerable<String> filesToOpen = args.Where(File.Exists);
 
-            foreach (var file in fileToOpen)
+            foreach (var file in filesToOpen)
             {
                 try
                 {
@@ -410,7 +410,7 @@ namespace SharpRegexTester
         {
             string pattern = PatternDescriptor.EscapeQuotes(richPatternBox.Text);
 
-            string ptn = @"^@""" + ".+" + @"""$";
+            string ptn = @"^@"".+""$";
 
             if (!Regex.IsMatch(pattern, ptn))
             {
@@ -443,9 +443,9 @@ namespace SharpRegexTester
             else if (e.KeyCode == Keys.V && e.Control && Clipboard.GetText().Length > 0)
                 listBoxPasteBoard.Items.Add(Clipboard.GetText());
             else if (e.KeyCode == Keys.Delete)
-                for (int i = 0; i < listBoxPasteBoard.SelectedItems.Count; i--, i++)
+                while (listBoxPasteBoard.SelectedItems.Count > 0)
                 {
-                    object item = listBoxPasteBoard.SelectedItems[i];
+                    object item = listBoxPasteBoard.SelectedItems[0];
                     listBoxPasteBoard.Items.Remove(item);
                 }
         }
