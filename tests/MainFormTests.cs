@@ -1,5 +1,5 @@
 /*
- * One test a job of the main window, run through MainForm as Program creates it, and the live
+ * Each task of the main window, run through MainForm as Program creates it, and the live
  * error check of the info line.
  */
 namespace SharpRegexTester.Tests

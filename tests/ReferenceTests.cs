@@ -1,5 +1,5 @@
 /*
- * The regex reference window (job 10) and the reading of the embedded RegexReferences.xml.
+ * The regex reference window and the reading of the embedded RegexReferences.xml.
  */
 namespace SharpRegexTester.Tests
 {

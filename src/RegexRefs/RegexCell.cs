@@ -39,11 +39,8 @@ namespace SharpRegexTester.RegexRefs
       /// </summary>
       protected bool Equals(RegexCell other)
       {
-         bool sameName = string.Equals(Name, other.Name);
-         bool sameSyntax = string.Equals(Syntax, other.Syntax);
-         bool sameIsHeader = IsHeader.Equals(other.IsHeader);
-         bool sameHeaderCaption = string.Equals(HeaderCaption, other.HeaderCaption);
-         return sameName && sameSyntax && sameIsHeader && sameHeaderCaption;
+         return string.Equals(Name, other.Name) && string.Equals(Syntax, other.Syntax) &&
+                IsHeader.Equals(other.IsHeader) && string.Equals(HeaderCaption, other.HeaderCaption);
       }
 
       public override bool Equals(object obj)
@@ -109,8 +106,8 @@ namespace SharpRegexTester.RegexRefs
             // Adding 0.5 and then truncating rounds half up for non-negative values, e.g. BoundsF
             // (10.4, 20.5, 99.6, 15.5) gives (10, 21, 100, 16).
             return new Rectangle(
-               (int)(f.X + 0.5), (int)(BoundsF.Y + 0.5),
-               (int)(BoundsF.Width + 0.5), (int)(BoundsF.Height + 0.5)
+               (int)(f.X + 0.5), (int)(f.Y + 0.5),
+               (int)(f.Width + 0.5), (int)(f.Height + 0.5)
                );
          }
       }

@@ -48,11 +48,10 @@ namespace SharpRegexTester.RegexRefs
          List<RegexCell> cells = new List<RegexCell>();
 
          string description = string.Empty;
-         string caption = string.Empty;
 
          string[] links = GetLinks(node);
 
-         caption = node.Attributes["name"].Value;
+         string caption = node.Attributes["name"].Value;
 
          // Children other than Description and RegexItem are skipped here because GetLinks has
          // already read the Link elements; a later Description replaces an earlier one.
